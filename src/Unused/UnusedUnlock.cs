@@ -24,8 +24,7 @@ namespace UnusedCharacters
                 {
                     self.bodyPrefab.GetComponent<CharacterBody>().preferredPodPrefab = Resources.Load<GameObject>("Prefabs/CharacterBodies/CrocoBody").GetComponent<CharacterBody>().preferredPodPrefab;
                 }
-                CharacterBody body = orig.Invoke(self, footPosition, rotation);
-                return body;
+                return orig(self, footPosition, rotation);
             };
 
             On.RoR2.CharacterMaster.OnBodyStart += (orig, self, body) =>
